@@ -128,3 +128,20 @@ public class AdBanner : MonoBehaviour
 		jo.Call ("FwAdChoiceUrlClick", location);
 	}
 }
+
+/// <summary>
+/// 广告信息
+/// </summary>
+public class FwAdInfo
+{
+	public string icon, adChoice, title, body;
+
+	public static FwAdInfo Obtain (string xml)
+	{
+		try {
+			return (FwAdInfo)new XmlSerializer (typeof (FwAdInfo)).Deserialize (new System.IO.StringReader (xml));
+		} catch (System.InvalidOperationException) {
+			return null;
+		}
+	}
+}
