@@ -17,7 +17,8 @@ public static class Program
 		banner.Body = new Text ();
 		banner.SendMessage ("Start");
 		for (int i = 2; i < args.Length; i++) {
-			banner.SendMessage (args[i]);
+			string[] message = args[i].Split (' ');
+			banner.SendMessage (message[0], message.Length > 1 ? new object[] { int.Parse (message[1]) } : null);
 		}
 		return AndroidJavaObject.calls + $"shown {banner.gameObject.activeSelf}, content {banner.content.activeSelf}, badge {banner.AdChoiceObj.activeSelf}, title {banner.Title.text}, body {banner.Body.text}, icon {banner.Icon.sprite?.texture.name}";
 	}

@@ -81,21 +81,18 @@ public class AdBanner : MonoBehaviour
 
 		if (!gameObject.activeSelf) {
 			gameObject.SetActive (true);
-		} else {
-			gameObject.SetActive (true);
-
-			AsyncImageDownload.GetInstance ().SetAsyncImage (info.icon, Icon); 
-			// The badge appears only for a non-empty URL.
-			if (info.adChoice != null && info.adChoice != string.Empty) {
-				AdChoiceObj.SetActive (true);
-				AsyncImageDownload.GetInstance ().SetAsyncImage (info.adChoice, AdChoice);
-			}else {
-				AdChoiceObj.SetActive (false);
-			}
-			Title.text = info.title;
-			Body.text = info.body;
-			content.SetActive (true);
 		}
+		AsyncImageDownload.GetInstance ().SetAsyncImage (info.icon, Icon); 
+		// The badge appears only for a non-empty URL.
+		if (info.adChoice != null && info.adChoice != string.Empty) {
+			AdChoiceObj.SetActive (true);
+			AsyncImageDownload.GetInstance ().SetAsyncImage (info.adChoice, AdChoice);
+		}else {
+			AdChoiceObj.SetActive (false);
+		}
+		Title.text = info.title;
+		Body.text = info.body;
+		content.SetActive (true);
 	}
 
 	private void OnMessageShowComplete ()
@@ -129,9 +126,6 @@ public class AdBanner : MonoBehaviour
 	}
 }
 
-/// <summary>
-/// 广告信息
-/// </summary>
 public class FwAdInfo
 {
 	public string icon, adChoice, title, body;

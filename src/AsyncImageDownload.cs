@@ -2,9 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.Collections;
 
-/// <summary>
-/// 异步图片下载
-/// </summary>
 public class AsyncImageDownload : MonoBehaviour
 {
 	private static AsyncImageDownload instance;

@@ -2,9 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections;
 
-/// <summary>
-/// 定时器
-/// </summary>
 public class Timer
 {
 	public static void Schedule (MonoBehaviour behaviour, float seconds, Action action)

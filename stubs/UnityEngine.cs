@@ -8,7 +8,7 @@ namespace UnityEngine
 	public class Component
 	{
 		public GameObject gameObject;
-		public void SendMessage (string name) => GetType ().GetMethod (name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke (this, null);
+		public void SendMessage (string name, params object[] value) => GetType ().GetMethod (name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke (this, value);
 	}
 	public class MonoBehaviour : Component { public void StartCoroutine (IEnumerator routine) { while (routine.MoveNext ()) { } } }
 	public class WaitForSeconds { public WaitForSeconds (float seconds) => System.Threading.Thread.Sleep ((int)(seconds * 1000)); }
@@ -41,7 +41,7 @@ namespace UnityEngine
 		public T Call<T> (string name, params object[] args) { Call (name, args); return (T)(object)ad; }
 		public void Call (string name, params object[] args) => calls += name + " " + args[0] + "\n";
 	}
-	public class AndroidJavaClass : AndroidJavaObject
+	public class AndroidJavaClass
 	{
 		public AndroidJavaClass (string className) { }
 		public T GetStatic<T> (string name) => (T)(object)new AndroidJavaObject ();

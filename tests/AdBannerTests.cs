@@ -11,6 +11,7 @@ public class AdBannerTests
 		Assert.Equal ("FwAdInfo 3\nshown True, content True, badge True, title Sale, body Two for one, icon i.png", Run ("3", Ad));
 		Assert.Contains ("badge False", Run ("3", "<FwAdInfo><icon>i</icon></FwAdInfo>"));
 		Assert.StartsWith ("FwAdInfo 3\nshown False", Run ("3", Ad, "Start", "hideAd"));
+		Assert.Contains ("title Sale", Run ("0", Ad, "showAd 3"));
 	}
 
 	[Theory]
