@@ -57,17 +57,16 @@ public class AdBanner : MonoBehaviour
 	{
 		// Kept so close, view-more and choice callbacks report the placement that was shown.
 		this.location = location;
-		string aa = string.Empty;
 		AndroidJavaClass jc = new AndroidJavaClass ("com.unity3d.player.UnityPlayer");
 		AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject> ("currentActivity");
-		aa = jo.Call<string> ("FwAdInfo", location);
+		string adXml = jo.Call<string> ("FwAdInfo", location);
 		// An empty reply means no ad for this placement; only content is hidden and the host is
 		// not told.
-		if (aa.Equals (string.Empty)) {
+		if (adXml.Equals (string.Empty)) {
 			content.SetActive (false);
 			return;
 		}
-		FwAdInfo info = FwAdInfo.Obtain (aa);
+		FwAdInfo info = FwAdInfo.Obtain (adXml);
 		if (info == null) {
 			content.SetActive (false);
 			return;
